@@ -1219,6 +1219,9 @@ namespace ServiceTool_DuplicateSOPInstance
             // textBox_Log
             // 
             this.textBox_Log.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            // Mono's TextBox has a menu of its own, which would stand before the strip
+            this.textBox_Log.ContextMenu = null;
+            this.textBox_Log.ContextMenuStrip = this.contextMenuStrip1;
             this.textBox_Log.Location = new System.Drawing.Point(3, 46);
             this.textBox_Log.Multiline = true;
             this.textBox_Log.Name = "textBox_Log";
