@@ -92,7 +92,7 @@ namespace ServiceTool_DuplicateSOPInstance
             this.MinimizeBox = false;
             this.Name = "MessageForm";
             this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -125,7 +125,7 @@ namespace ServiceTool_DuplicateSOPInstance
             this.MinimizeBox = false;
             this.Name = "UpdateIdIssuer";
             this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Edit Patient ID Issuer";
             this.ResumeLayout(false);
             this.PerformLayout();
