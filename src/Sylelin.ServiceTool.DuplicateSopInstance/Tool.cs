@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections;
+using System.Configuration;
 using System.Windows.Forms;
 using SYLELIN.Core.Utilities;
 using Sylelin.ServiceTool.DuplicateSopInstance.Model;
@@ -26,7 +27,7 @@ namespace ServiceTool_DuplicateSOPInstance
     {
         #region Constants
         private const string _USERNAME = "SYSDBA";
-        private const string _PASSWORD = "masterkey";
+        private static readonly string _PASSWORD = ConfigurationManager.AppSettings["DatabasePassword"];
         /// <summary>
         /// Constants for Network Path conversion
         /// </summary>
@@ -750,8 +751,12 @@ namespace ServiceTool_DuplicateSOPInstance
                 Process cmd = new Process();
                 cmd.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
                 cmd.StartInfo.FileName = serverdir + "\\gbak.exe";
-                cmd.StartInfo.Arguments = " -backup -v -user SYSDBA -password masterkey " + "\"" + DatabasePath + "\"" + "  \"" +
+                cmd.StartInfo.Arguments = " -backup -v " + "\"" + DatabasePath + "\"" + "  \"" +
                     txt_backupPath.Text + "\"";
+                cmd.StartInfo.UseShellExecute = false;
+                cmd.StartInfo.CreateNoWindow = true;
+                cmd.StartInfo.EnvironmentVariables["ISC_USER"] = _USERNAME;
+                cmd.StartInfo.EnvironmentVariables["ISC_PASSWORD"] = _PASSWORD;
                 cmd.Start();
                 cmd.WaitForExit();
                 cmd.Close();
@@ -839,9 +844,13 @@ namespace ServiceTool_DuplicateSOPInstance
 
                 Process cmd = new Process();
                 cmd.StartInfo.FileName = serverdir + "\\gbak.exe";
-                cmd.StartInfo.Arguments = " -create -r -user SYSDBA -password masterkey \"" + txt_RestorePath.Text.Trim() + "\"" + "  \"" +
+                cmd.StartInfo.Arguments = " -create -r \"" + txt_RestorePath.Text.Trim() + "\"" + "  \"" +
                     DatabasePath + "\"";
                 cmd.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
+                cmd.StartInfo.UseShellExecute = false;
+                cmd.StartInfo.CreateNoWindow = true;
+                cmd.StartInfo.EnvironmentVariables["ISC_USER"] = _USERNAME;
+                cmd.StartInfo.EnvironmentVariables["ISC_PASSWORD"] = _PASSWORD;
                 cmd.Start();
                 cmd.WaitForExit();
                 cmd.Close();

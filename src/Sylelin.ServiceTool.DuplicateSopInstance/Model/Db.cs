@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using Borland.Data.Provider;
 using SYLELIN.Utility.Logging;
 
@@ -51,7 +52,7 @@ namespace Sylelin.ServiceTool.DuplicateSopInstance.Model
         internal static BdpConnection Connect(string dbPath)
         {
             BdpConnection connection = new BdpConnection();
-            connection.ConnectionString = string.Format("database={0};username=SYSDBA;password=masterkey", dbPath);
+            connection.ConnectionString = string.Format("database={0};username=SYSDBA;password={1}", dbPath, ConfigurationManager.AppSettings["DatabasePassword"]);
             return connection;
         }
         #endregion Methods
