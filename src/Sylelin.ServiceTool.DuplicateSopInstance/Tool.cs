@@ -755,10 +755,14 @@ namespace ServiceTool_DuplicateSOPInstance
                     txt_backupPath.Text + "\"";
                 cmd.StartInfo.UseShellExecute = false;
                 cmd.StartInfo.CreateNoWindow = true;
+                cmd.StartInfo.RedirectStandardError = true;
                 cmd.StartInfo.EnvironmentVariables["ISC_USER"] = _USERNAME;
                 cmd.StartInfo.EnvironmentVariables["ISC_PASSWORD"] = _PASSWORD;
                 cmd.Start();
+                string error = cmd.StandardError.ReadToEnd();
                 cmd.WaitForExit();
+                if (cmd.ExitCode != 0)
+                    _ErrorMessage = "gbak.exe exit code " + cmd.ExitCode + Environment.NewLine + error;
                 cmd.Close();
             }
             catch (Exception ex)
@@ -849,10 +853,14 @@ namespace ServiceTool_DuplicateSOPInstance
                 cmd.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
                 cmd.StartInfo.UseShellExecute = false;
                 cmd.StartInfo.CreateNoWindow = true;
+                cmd.StartInfo.RedirectStandardError = true;
                 cmd.StartInfo.EnvironmentVariables["ISC_USER"] = _USERNAME;
                 cmd.StartInfo.EnvironmentVariables["ISC_PASSWORD"] = _PASSWORD;
                 cmd.Start();
+                string error = cmd.StandardError.ReadToEnd();
                 cmd.WaitForExit();
+                if (cmd.ExitCode != 0)
+                    _ErrorMessage = "gbak.exe exit code " + cmd.ExitCode + Environment.NewLine + error;
                 cmd.Close();
 
             }

@@ -173,6 +173,17 @@ namespace ServiceTool.Tests
             Click("_btnRestore");
             Assert.Equal(new[] { "Do you want to restore database from path " + Database, "Database Restore successfully completed." }, Messages.Skip(3));
             Assert.Equal(6, Scalar("select count(*) from external_file"));
+
+            // gbak fails: into a folder that is not there, and from a file that is no backup
+            FileName = Path.Combine(Database + ".missing", "x.ibk");
+            Click("_btnBackupBrowse");
+            Click("_btnBackup");
+            Assert.StartsWith("gbak.exe exit code 1", Messages.Last());
+            File.WriteAllText(FileName = Database + ".txt.ibk", "not a backup");
+            Files.Add(FileName);
+            Click("_btnRestoreBrowse");
+            Click("_btnRestore");
+            Assert.StartsWith("gbak.exe exit code 1", Messages.Last());
         }
 
         [Fact]
