@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Collections;
-using System.Configuration;
 using System.Windows.Forms;
 using SYLELIN.Core.Utilities;
 using Sylelin.ServiceTool.DuplicateSopInstance.Model;
@@ -27,7 +26,7 @@ namespace ServiceTool_DuplicateSOPInstance
     {
         #region Constants
         private const string _USERNAME = "SYSDBA";
-        private static readonly string _PASSWORD = ConfigurationManager.AppSettings["DatabasePassword"];
+        private static readonly string _PASSWORD = Model.Db.Password;
         /// <summary>
         /// Constants for Network Path conversion
         /// </summary>

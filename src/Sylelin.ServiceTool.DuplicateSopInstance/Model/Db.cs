@@ -15,6 +15,11 @@ namespace Sylelin.ServiceTool.DuplicateSopInstance.Model
         /// Tables of the schema (Schema.sql) that the tool reads and writes
         /// </summary>
         private static readonly string[] Tables = { "PATIENT_ID_NAMESPACE", "SYSTEM", "PATIENT", "EXTERNAL_FILE" };
+
+        /// <summary>
+        /// SYSDBA's password: the setting DatabasePassword (App.config)
+        /// </summary>
+        internal static readonly string Password = ConfigurationManager.AppSettings["DatabasePassword"];
         #endregion Constants
 
         #region Methods
@@ -52,7 +57,7 @@ namespace Sylelin.ServiceTool.DuplicateSopInstance.Model
         internal static BdpConnection Connect(string dbPath)
         {
             BdpConnection connection = new BdpConnection();
-            connection.ConnectionString = string.Format("database={0};username=SYSDBA;password={1}", dbPath, ConfigurationManager.AppSettings["DatabasePassword"]);
+            connection.ConnectionString = string.Format("database={0};username=SYSDBA;password={1}", dbPath, Password);
             return connection;
         }
         #endregion Methods
