@@ -93,8 +93,8 @@ namespace ServiceTool_DuplicateSOPInstance
 
             _Connection = new BdpConnection();
 
-            Assembly currentProcess = Assembly.GetExecutingAssembly();
-            AssemblyName aname = currentProcess.GetName();
+            Assembly currentAssembly = Assembly.GetExecutingAssembly();
+            AssemblyName aname = currentAssembly.GetName();
             Version ver = aname.Version;
 
             this.Text = string.Format(this.Text, ver);
